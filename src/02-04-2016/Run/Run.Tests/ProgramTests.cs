@@ -14,10 +14,10 @@ namespace Run.Tests
             var dir = Directory.CreateTempSubdirectory().FullName;
             foreach (var name in new[] { "Run.exe", "SlovoebWPF.exe" })
                 File.Copy(Path.Combine(AppContext.BaseDirectory, name), Path.Combine(dir, name));
-            Directory.CreateDirectory(Path.Combine(dir, "Common"));
+            var common = Directory.CreateDirectory(Path.Combine(dir, "Common")).FullName;
             foreach (var build in builds)
-                File.WriteAllText(Path.Combine(dir, "Common", $"System.Data.SQLite{build}.dll"), build);
-            copy = Path.Combine(dir, "Common", "System.Data.SQLite.dll");
+                File.WriteAllText(Path.Combine(common, $"System.Data.SQLite{build}.dll"), build);
+            copy = Path.Combine(common, "System.Data.SQLite.dll");
             var info = new ProcessStartInfo("mono", "Run.exe") { WorkingDirectory = dir, RedirectStandardInput = true, RedirectStandardOutput = true };
             info.Environment["MONO_IOMAP"] = "all";
             info.Environment["ProgramFiles(x86)"] = x64 ? "1" : null;
